@@ -141,8 +141,14 @@ namespace UnityEngine
 		}
 
 		// Names are matched ignoring case, as the engine does.
-		public static void LoadLevel(string name) =>
-			LoadLevel(levels.FindIndex(level => string.Equals(level, name, StringComparison.OrdinalIgnoreCase)));
+		public static void LoadLevel(string name)
+		{
+			int index = levels.FindIndex(level => string.Equals(level, name, StringComparison.OrdinalIgnoreCase));
+			if (index < 0)
+				Debug.Log("Level '" + name + "' is not in the build's level list; nothing loads.");
+			else
+				LoadLevel(index);
+		}
 
 		public static void LoadLevelAsync(string name) => LoadLevel(name);
 	}
