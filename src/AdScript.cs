@@ -144,7 +144,7 @@ public class AdScript : MonoBehaviour {
 		
 		{
 		PlayerPrefs.SetInt("Level2",1);
-			Application.LoadLevel("level2");
+			Application.LoadLevel("Level2");
 		
 		}
 		

@@ -144,7 +144,7 @@ public class Adeaight : MonoBehaviour {
 		
 		{
 		PlayerPrefs.SetInt("Level9",1);
-			Application.LoadLevel("level9");
+			Application.LoadLevel("Level9");
 		
 		}
 		

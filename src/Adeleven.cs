@@ -144,7 +144,7 @@ public class Adeleven : MonoBehaviour {
 		
 		{
 		PlayerPrefs.SetInt("Level12",1);
-			Application.LoadLevel("level12");
+			Application.LoadLevel("Level12");
 		
 		}
 		

@@ -144,7 +144,7 @@ public class Adfive : MonoBehaviour {
 		
 		{
 		PlayerPrefs.SetInt("Level6",1);
-			Application.LoadLevel("level6");
+			Application.LoadLevel("Level6");
 		
 		}
 		

@@ -144,7 +144,7 @@ public class Adfour : MonoBehaviour {
 		
 		{
 		PlayerPrefs.SetInt("Level5",1);
-			Application.LoadLevel("level5");
+			Application.LoadLevel("Level5");
 		
 		}
 		

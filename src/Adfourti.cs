@@ -144,7 +144,7 @@ public class Adfourti : MonoBehaviour {
 		
 		{
 		PlayerPrefs.SetInt("Level15",1);
-			Application.LoadLevel("level15");
+			Application.LoadLevel("Level15");
 		
 		}
 		

@@ -144,7 +144,7 @@ public class Adnine : MonoBehaviour {
 		
 		{
 		PlayerPrefs.SetInt("Level10",1);
-			Application.LoadLevel("level10");
+			Application.LoadLevel("Level10");
 		
 		}
 		

@@ -73,7 +73,7 @@ public class Adrestart : MonoBehaviour {
 
 		} else {
 			PlayerPrefs.SetInt("Level1",1);
-			Application.LoadLevel("level1");
+			Application.LoadLevel("Level1");
 
 		}
 	}

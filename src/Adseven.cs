@@ -74,7 +74,7 @@ public class Adseven : MonoBehaviour {
 
 		} else {
 			PlayerPrefs.SetInt("Level8",1);
-			Application.LoadLevel("level8");
+			Application.LoadLevel("Level8");
 
 		}
 	}

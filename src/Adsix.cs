@@ -76,7 +76,7 @@ public class Adsix : MonoBehaviour {
 
 		} else {
 			PlayerPrefs.SetInt("Level7",1);
-			Application.LoadLevel("level7");
+			Application.LoadLevel("Level7");
 
 		}
 	}

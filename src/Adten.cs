@@ -74,7 +74,7 @@ public class Adten : MonoBehaviour {
 
 		} else {
 			PlayerPrefs.SetInt("Level11",1);
-			Application.LoadLevel("level11");
+			Application.LoadLevel("Level11");
 
 		}
 	}

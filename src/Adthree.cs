@@ -76,7 +76,7 @@ public class Adthree : MonoBehaviour {
 
 		} else {
 			PlayerPrefs.SetInt("Level4",1);
-			Application.LoadLevel("level4");
+			Application.LoadLevel("Level4");
 
 		}
 	}

@@ -72,7 +72,7 @@ public class Adthrtin : MonoBehaviour {
 
 		} else {
 			PlayerPrefs.SetInt("Level14",1);
-			Application.LoadLevel("level14");
+			Application.LoadLevel("Level14");
 
 		}
 	}

@@ -73,7 +73,7 @@ public class Adtwlve : MonoBehaviour {
 
 		} else {
 			PlayerPrefs.SetInt("Level13",1);
-			Application.LoadLevel("level13");
+			Application.LoadLevel("Level13");
 
 		}
 	}

@@ -76,7 +76,7 @@ public class Adtwo : MonoBehaviour {
 
 		} else {
 			PlayerPrefs.SetInt("Level3",1);
-			Application.LoadLevel("level3");
+			Application.LoadLevel("Level3");
 
 		}
 	}
