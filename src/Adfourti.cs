@@ -12,6 +12,10 @@ public class Adfourti : MonoBehaviour {
 		RequestInterstitialAds();
 
 	}
+
+	void OnDestroy () {
+		interstitial.Destroy();
+	}
 	
 	public void Click()
 	

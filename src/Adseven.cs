@@ -16,6 +16,10 @@ public class Adseven : MonoBehaviour {
 		
 		RequestInterstitialAds ();
 	}
+
+	private void OnDestroy () {
+		interstitial.Destroy ();
+	}
 	
 	public void Click () {
 		if (!hasShownAdOneTime) {

@@ -17,6 +17,10 @@ public class Adtwo : MonoBehaviour {
 		
 		RequestInterstitialAds ();
 	}
+
+	private void OnDestroy () {
+		interstitial.Destroy ();
+	}
 	
 	public void Click () {
 		if (!hasShownAdOneTime) {

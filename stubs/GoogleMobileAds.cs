@@ -1,5 +1,6 @@
 // A plain stand-in for the Google Mobile Ads SDK: the ad service is not rebuilt and no ad
-// network is reached. A load request is answered at once with one ad, which Show uses up.
+// network is reached. A load request is answered at once with one ad, which Show uses up
+// and Destroy releases.
 namespace GoogleMobileAds.Api
 {
 	public class AdRequest
@@ -21,5 +22,7 @@ namespace GoogleMobileAds.Api
 		public bool IsLoaded() => loaded;
 
 		public void Show() => loaded = false;
+
+		public void Destroy() => loaded = false;
 	}
 }

@@ -134,7 +134,10 @@ namespace UnityEngine
 				return;
 			}
 			foreach (var gameObject in GameObject.scene)
+			{
+				gameObject.SendMessage("OnDestroy");
 				Object.DestroyObject(gameObject);
+			}
 			GameObject.scene.Clear();
 			loadedLevel = index;
 			loadedLevelName = levels[index];
