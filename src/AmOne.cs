@@ -32,11 +32,10 @@ public class AmOne : MonoBehaviour
 	
 	void OnTriggerEnter()
 	{
-		Material lo = lightOn;
-		R1.material = lo;
+		R1.material = lightOn;
 		// A Material tests true only when it is assigned and not destroyed, so without lightOn set
 		// this coin can never be collected.
-		if (lo) {
+		if (lightOn) {
 			GetComponent<AudioSource>().Play();
 			coin1 = true;
 			
